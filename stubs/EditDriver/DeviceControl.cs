@@ -62,9 +62,4 @@ namespace BradeVel.BaseClasses.EditDriver
                 m_EditAddress.Text = text + (key == "Sep" ? m_strSeparator : key);
         }
     }
-
-    /// <summary>The LAN port page; the driver adds its own controls.</summary>
-    public class PortLANControl : DriverControl
-    {
-    }
 }

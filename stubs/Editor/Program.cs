@@ -54,7 +54,7 @@ namespace Editor
         }
 
         /// <summary>The page in a dialog with OK and Cancel; OK saves and closes only when the page accepts.</summary>
-        public static DialogResult ShowPage(DriverProperty driver, DriverControl page, Action save)
+        static DialogResult ShowPage(DriverProperty driver, DriverControl page, Action save)
         {
             Form form = new Form();
             form.Text = String.Format("{0} ({1})", driver.GetPropertyName(DriverID), driver.GetPropertyMakerName(DriverID));
