@@ -4,7 +4,6 @@ namespace BradeVel.BaseClasses.EditDriver
 {
     using System;
     using System.Collections;
-    using System.Drawing;
     using System.Windows.Forms;
 
     public class DeviceControl : DriverControl
