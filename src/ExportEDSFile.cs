@@ -429,44 +429,45 @@ namespace BradeVel.Drivers.ODVA_TAR
 					{						
 						// Code page 932 is Shift-JIS, so the product name is saved in that
 						// encoding. The file is overwritten, not appended.
-						StreamWriter Sw = new StreamWriter(FileExport.FileName, false, System.Text.Encoding.GetEncoding(932));
-
-						for (int i=0; i<EDSFileHeader.Length; i++)
+						using (StreamWriter Sw = new StreamWriter(FileExport.FileName, false, System.Text.Encoding.GetEncoding(932)))
 						{
-							Sw.WriteLine(EDSFileHeader[i]);
-						}
-						for (int i=0; i<EDSFileDevice.Length; i++)
-						{
-							Sw.WriteLine(EDSFileDevice[i]);
-						}
 
-						// Add Product Name
-						Sw.WriteLine("\tProdName = \"{0}\";", this.tbProductName.Text);
+							for (int i=0; i<EDSFileHeader.Length; i++)
+							{
+								Sw.WriteLine(EDSFileHeader[i]);
+							}
+							for (int i=0; i<EDSFileDevice.Length; i++)
+							{
+								Sw.WriteLine(EDSFileDevice[i]);
+							}
+
+							// Add Product Name
+							Sw.WriteLine("\tProdName = \"{0}\";", this.tbProductName.Text);
 						
-						for (int i=0; i<EDSFileDevice2.Length; i++)
-						{
-							Sw.WriteLine(EDSFileDevice2[i]);
-						}
-						for (int i=0; i<EDSFileParams.Length; i++)
-						{
-							Sw.WriteLine(EDSFileParams[i]);
-						}
-						for (int i=0; i<EDSFileAssembly.Length; i++)
-						{
-							Sw.WriteLine(EDSFileAssembly[i]);
-						}
-						for (int i=0; i<EDSFileConnectionManager.Length; i++)
-						{
-							Sw.WriteLine(EDSFileConnectionManager[i]);
-						}
-						// Connection entries come last, after the [Connection Manager] header, so
-						// they belong to that section.
-						for (int i=0; i<strConfig.Length; i++)
-						{
-							Sw.WriteLine(strConfig[i]);
-						}
+							for (int i=0; i<EDSFileDevice2.Length; i++)
+							{
+								Sw.WriteLine(EDSFileDevice2[i]);
+							}
+							for (int i=0; i<EDSFileParams.Length; i++)
+							{
+								Sw.WriteLine(EDSFileParams[i]);
+							}
+							for (int i=0; i<EDSFileAssembly.Length; i++)
+							{
+								Sw.WriteLine(EDSFileAssembly[i]);
+							}
+							for (int i=0; i<EDSFileConnectionManager.Length; i++)
+							{
+								Sw.WriteLine(EDSFileConnectionManager[i]);
+							}
+							// Connection entries come last, after the [Connection Manager] header, so
+							// they belong to that section.
+							for (int i=0; i<strConfig.Length; i++)
+							{
+								Sw.WriteLine(strConfig[i]);
+							}
 
-						Sw.Close();
+						}
 
 						MessageBox.Show( this, "EDS File created successfully.", "Create EDS File", MessageBoxButtons.OK, MessageBoxIcon.None );
 					}

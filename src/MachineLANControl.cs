@@ -66,6 +66,10 @@ namespace BradeVel.Drivers.ODVA_TAR
         {
           components.Dispose();
         }
+        if(clExportEDSFile != null)
+        {
+          clExportEDSFile.Dispose();
+        }
       }
       base.Dispose( disposing );
     }
@@ -928,6 +932,8 @@ namespace BradeVel.Drivers.ODVA_TAR
           }
         }
         m_api[String.Format("[lan],{0}",String.Format("connection{0}", newConnectionNo.ToString("D2")))] = connection.ToString("D10");
+        // The page now holds this slot, so a later save without a reload moves from it.
+        m_InitialConnectionNumber = newConnectionNo;
       }
 
       return 0;

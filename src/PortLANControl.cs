@@ -52,6 +52,9 @@ namespace BradeVel.Drivers.ODVA_TAR
 				{
 					components.Dispose();
 				}
+			// The export dialog is created on the first click and kept, so it goes with the page.
+			if( disposing && clExportEDSFile != null )
+				clExportEDSFile.Dispose();
 			base.Dispose( disposing );
 		}
 		#endregion [破棄]

@@ -106,6 +106,13 @@ namespace ODVA_TAR.Tests
             Assert.Equal("0000000000", api["[lan],connection01"]);
             Assert.Equal(Packed(4, 250, 250, 0), api["[lan],connection04"]);
             Assert.Equal("04", api["[node],model"]);
+
+            // Saved again without a reload, the page holds slot 4 and moves from it.
+            Assert.Equal(0u, page.UpdateData(true));
+            page.udConnectionNo.Value = 6;
+            Assert.Equal(0u, page.UpdateData(true));
+            Assert.Equal("0000000000", api["[lan],connection04"]);
+            Assert.Equal(Packed(6, 250, 250, 0), api["[lan],connection06"]);
         }
 
         [Fact]
