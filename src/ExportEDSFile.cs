@@ -431,7 +431,6 @@ namespace BradeVel.Drivers.ODVA_TAR
 						// encoding. The file is overwritten, not appended.
 						using (StreamWriter Sw = new StreamWriter(FileExport.FileName, false, System.Text.Encoding.GetEncoding(932)))
 						{
-
 							for (int i=0; i<EDSFileHeader.Length; i++)
 							{
 								Sw.WriteLine(EDSFileHeader[i]);
@@ -466,7 +465,6 @@ namespace BradeVel.Drivers.ODVA_TAR
 							{
 								Sw.WriteLine(strConfig[i]);
 							}
-
 						}
 
 						MessageBox.Show( this, "EDS File created successfully.", "Create EDS File", MessageBoxButtons.OK, MessageBoxIcon.None );
