@@ -129,7 +129,7 @@ public class DriverProperty : BradeVel.BaseClasses.EditDriver.DriverProperty
         if (Model >= 1 && Model <= 96) {     //0x00 to 0x5f)
             api[String.Format("[lan],{0}",String.Format("connection{0}",Model.ToString("D2")))] = "0000000000";
         }
-        return 0;
+        return (uint)NODE_MODIFY_RESULT.SUCCESS;
     }
 
     // 2006.09.18
