@@ -156,8 +156,7 @@ namespace BradeVel.Drivers.ODVA_TAR
                 return 0xffffffff;
 
 			try{
-                object ModelValue = this.m_api["dev,model"];
-                ushort Model = Convert.ToUInt16(ModelValue);
+                ushort Model = Convert.ToUInt16(this.m_api["dev,model"]);
 
                 if (bSave)
                 {

@@ -959,7 +959,7 @@ namespace BradeVel.Drivers.ODVA_TAR
             maxNumDigits = (uint)num.Minimum.ToString().Length;
           }
           
-          if( decimal.Parse(ctl.Text) > num.Maximum || decimal.Parse(ctl.Text.ToString()) < num.Minimum )
+          if( decimal.Parse(ctl.Text) > num.Maximum || decimal.Parse(ctl.Text) < num.Minimum )
           {
             // Text that is out of range or cannot be parsed is thrown away by reloading the
             // control from the store.
