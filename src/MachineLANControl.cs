@@ -1005,8 +1005,6 @@ namespace BradeVel.Drivers.ODVA_TAR
       int n = 1;
       string retStr;
 
-      n=1;
-
       // Slots are numbered 1 to 64, and 0 is returned when none is free.
       while( n <= 64 )
       {
@@ -1082,13 +1080,9 @@ namespace BradeVel.Drivers.ODVA_TAR
       }
       else
       {
-        int a;
-
         // The last word index is size - 1, and each word shows bits .00 to .15. For example, a
         // size of 10 shows "I000.00 - I009.15".
-        a = (int)(udInputSize.Value-1);
-        
-        lbInputRange.Text = String.Format("I000.00 - I{0}.15", a.ToString("D3"));
+        lbInputRange.Text = String.Format("I000.00 - I{0}.15", ((int)(udInputSize.Value-1)).ToString("D3"));
       }
 
       // output
@@ -1098,11 +1092,7 @@ namespace BradeVel.Drivers.ODVA_TAR
       }
       else
       {
-        int a;
-
-        a = (int)(udOutputSize.Value-1);
-        
-        lbOutputRange.Text = String.Format("O000.00 - O{0}.15", a.ToString("D3"));
+        lbOutputRange.Text = String.Format("O000.00 - O{0}.15", ((int)(udOutputSize.Value-1)).ToString("D3"));
       }
 
       // configuration
@@ -1112,11 +1102,7 @@ namespace BradeVel.Drivers.ODVA_TAR
       }
       else
       {
-        int a;
-
-        a = (int)(udConfigSize.Value-1);
-        
-        lbConfigRange.Text = String.Format("C000.00 - C{0}.15", a.ToString("D3"));
+        lbConfigRange.Text = String.Format("C000.00 - C{0}.15", ((int)(udConfigSize.Value-1)).ToString("D3"));
       }
     }
 
