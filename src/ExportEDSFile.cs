@@ -410,17 +410,17 @@ namespace BradeVel.Drivers.ODVA_TAR
 		/// <param name="e"></param>
 		private void btExport_Click(object sender, System.EventArgs e)
 		{
-			int iLength;
-			string[] strConfig;
+			int iConnectInfoCount;
+			string[] strConnectionInfo;
 
-			iLength = GetConnectionInfo(out strConfig);
+			iConnectInfoCount = GetConnectionInfo(out strConnectionInfo);
 
 			// Zero covers no valid connection records as well as no checked connection types.
-			if (iLength == 0)
+			if (iConnectInfoCount == 0)
 			{
 				MessageBox.Show( this, "EDS File not created. No valid connections were found.", "Create EDS File", MessageBoxButtons.OK, MessageBoxIcon.Warning );
 			}
-			else if (iLength > 0)
+			else if (iConnectInfoCount > 0)
 			{
 				if (FileExport.ShowDialog() == DialogResult.OK)
 				{
@@ -461,9 +461,9 @@ namespace BradeVel.Drivers.ODVA_TAR
 							}
 							// Connection entries come last, after the [Connection Manager] header, so
 							// they belong to that section.
-							for (int i=0; i<strConfig.Length; i++)
+							for (int i=0; i<strConnectionInfo.Length; i++)
 							{
-								Sw.WriteLine(strConfig[i]);
+								Sw.WriteLine(strConnectionInfo[i]);
 							}
 						}
 
