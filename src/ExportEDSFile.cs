@@ -616,7 +616,7 @@ namespace BradeVel.Drivers.ODVA_TAR
 		{
 			int          iCount;
 			int          iConnectInfoCount;
-			int          iCurrentCount;
+			int          iEnabledTypeCount;
 			ConnectInfo  ConnectInfoData;
 			byte[]       InputByte;
 			byte[]       OutputByte;
@@ -663,24 +663,24 @@ namespace BradeVel.Drivers.ODVA_TAR
 				                      "20 04 {0} 2C C7 {1}", 
 				                      "Connection No.{0} - listen only" ) };
 
-			iCurrentCount = 0;
+			iEnabledTypeCount = 0;
 			if (this.chExclusiveOwner.Checked)
 			{
 				Connections[(int)ODVA_TAR_CONNECTION_TYPES.EXCLUSIVE_OWNER].bEnabled = true;
-				++iCurrentCount;
+				++iEnabledTypeCount;
 			}
 			if (this.chInputOnly.Checked)
 			{
 				Connections[(int)ODVA_TAR_CONNECTION_TYPES.INPUT_ONLY].bEnabled = true;
-				++iCurrentCount;
+				++iEnabledTypeCount;
 			}
 			if (this.chListenOnly.Checked)
 			{
 				Connections[(int)ODVA_TAR_CONNECTION_TYPES.LISTEN_ONLY].bEnabled = true;
-				++iCurrentCount;
+				++iEnabledTypeCount;
 			}
 
-			if (iCurrentCount == 0)
+			if (iEnabledTypeCount == 0)
 			{
 				return 0;
 			}
@@ -689,7 +689,7 @@ namespace BradeVel.Drivers.ODVA_TAR
 			// array size in WriteConnectionInfoToString. For example, 2 checked types and 3
 			// connections give 2 * 3 * 11 = 66 lines. Changing the line count there means changing
 			// the 11 here.
-			strConnectionInfo = new string[iCurrentCount * iConnectInfoCount * 11];
+			strConnectionInfo = new string[iEnabledTypeCount * iConnectInfoCount * 11];
 
 			for (int i=0; i<this.m_alConnectInfo.Count; i++)
 			{
